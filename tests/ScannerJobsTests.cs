@@ -96,7 +96,7 @@ namespace MantraSampleWinFormsApp.Tests
                 File.WriteAllText(window.Image, "not an image");
                 window.Click("buttonCaptureIndex_Click");
                 Label status = window.Get<Label>("lblStatus");
-                Window.WaitFor(() => status.Text.StartsWith("Capture Failed: "));
+                Window.WaitFor(() => status.Text.StartsWith("Capture Failed: "), pump: false);
                 Assert.Matches(@"^Capture Failed: -?\d+ \(.+\)$", status.Text);
                 Assert.Null(window.Get<PictureBox>("pictureBoxIndex").Image);
             }
@@ -111,7 +111,7 @@ namespace MantraSampleWinFormsApp.Tests
                 window.Get<CheckBox>("chkShowPreview").Checked = true;
                 window.ClickForMessage("buttonCaptureRing_Click");
                 PictureBox preview = window.Get<PictureBox>("pictureBoxPreview");
-                Window.WaitFor(() => preview.Image != null);
+                Window.WaitFor(() => preview.Image != null, pump: false);
                 Assert.Equal(new Size(40, 50), preview.Image.Size);
             }
         }
@@ -124,9 +124,10 @@ namespace MantraSampleWinFormsApp.Tests
                 window.ClickForMessage("buttonInitScan_Click");
                 string[] files = { "ISOTemplate.iso", "ISOImage.iso", "AnsiTemplate.ansi", "RawData.raw", "FingerImage.bmp", "WSQImage.wsq" };
                 foreach (string file in files) File.Delete(window.DataFile(file));
+                window.Get<CheckBox>("chkShowPreview").Checked = false;
                 window.Click("btnAutoCapture_Click");
                 Label status = window.Get<Label>("lblStatus");
-                Window.WaitFor(() => status.Text.StartsWith("Quality: "));
+                Window.WaitFor(() => status.Text.StartsWith("Quality: "), pump: false);
                 foreach (string file in files) Assert.NotEmpty(File.ReadAllBytes(window.DataFile(file)));
                 Assert.Equal(40 * 50, File.ReadAllBytes(window.DataFile("RawData.raw")).Length);
             }

@@ -96,13 +96,6 @@ namespace MantraSampleWinFormsApp.Tests
                 Answer(request, "POST /api/student/register", "{\"studentid\":7,\"name\":\"Asha Verma\",\"aadharNumber\":\"123412341234\"}")))
             using (Window window = new Window())
             {
-                window.ClickForMessage("buttonInitScan_Click");
-                string[] fingers = { "Thumb", "Index", "Middle", "Ring", "Small" };
-                for (int i = 0; i < 5; i++)
-                {
-                    Window.MakeFinger(window.Image, 41 + i);
-                    window.ClickForMessage("buttonCapture" + fingers[i] + "_Click");
-                }
                 window.Get<TextBox>("textBoxUsername").Text = "operator1";
                 window.Get<ComboBox>("comboBoxCenter").SelectedItem = "Center B";
                 ComboBox batches = window.Get<ComboBox>("comboBoxBatch");
@@ -110,8 +103,15 @@ namespace MantraSampleWinFormsApp.Tests
                 batches.SelectedItem = "Batch 5";
                 window.Get<TextBox>("textBoxName").Text = "Asha Verma";
                 window.Get<TextBox>("textBoxAdhaar").Text = "123412341234";
+                window.ClickForMessage("buttonInitScan_Click");
+                string[] fingers = { "Thumb", "Index", "Middle", "Ring", "Small" };
+                for (int i = 0; i < 5; i++)
+                {
+                    Window.MakeFinger(window.Image, 41 + i);
+                    window.ClickForMessage("buttonCapture" + fingers[i] + "_Click");
+                }
 
-                Assert.Equal("Registered Student:\nStudent Id: 7\nName: Asha Verma\nAdhaar: 123412341234", window.ClickForMessage("buttonRegisterStudent_Click_1"));
+                Assert.Equal("Registered Student:\nStudent Id: 7\nName: Asha Verma\nAdhaar: 123412341234", window.ClickForMessage("buttonRegisterStudent_Click_1", pump: true));
 
                 JObject sent = JObject.Parse(api.Bodies.Last());
                 Assert.Equal("Asha Verma", (string)sent["name"]);
@@ -138,9 +138,9 @@ namespace MantraSampleWinFormsApp.Tests
             using (Window window = new Window())
             {
                 window.EnterUsername("operator1");
-                Assert.Equal("Failed to fetch centers: Failed to fetch centers", window.NextMessage());
+                Assert.Equal("Failed to fetch centers: Failed to fetch centers", window.NextMessage(pump: true));
                 window.Get<ComboBox>("comboBoxCenter").SelectedItem = "Center B";
-                Assert.Equal("Failed to fetch batches: Failed to fetch batches", window.NextMessage());
+                Assert.Equal("Failed to fetch batches: Failed to fetch batches", window.NextMessage(pump: true));
                 AggregateException error = Assert.Throws<AggregateException>(() => Task.Run(() => new StudentService().RegisterStudentAsync(new StudentDto { name = "Asha Verma" })).Wait());
                 Assert.Equal("Student Registration.", error.InnerException.Message);
             }

@@ -51,19 +51,25 @@ namespace MantraSampleWinFormsApp.Tests
             }
         }
 
+        private static readonly FieldInfo MessageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+            .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        private static List<Form> OpenMessageBoxes()
+        {
+            while (true)
+            {
+                try { return Application.OpenForms.Cast<Form>().Where(form => form.Visible && MessageText.DeclaringType.IsInstanceOfType(form)).ToList(); }
+                catch (InvalidOperationException) { }
+            }
+        }
+
         private void PressOk()
         {
-            try
+            foreach (Form box in OpenMessageBoxes())
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text == null || !box.Visible) continue;
-                    if (_answered.Add(box)) lock (_messages) _messages.Add((string)text.GetValue(box));
-                    box.BeginInvoke((Action)box.Close);
-                }
+                if (_answered.Add(box)) lock (_messages) _messages.Add((string)MessageText.GetValue(box));
+                box.BeginInvoke((Action)box.Close);
             }
-            catch (InvalidOperationException) { }
         }
 
         /// <summary>Types into the Username box and leaves it, as the operator does.</summary>
@@ -92,15 +98,20 @@ namespace MantraSampleWinFormsApp.Tests
         }
 
         /// <summary>Clicks and returns the message box that the click shows.</summary>
-        public string ClickForMessage(string handler)
+        public string ClickForMessage(string handler, bool pump = false)
         {
             Click(handler);
-            return NextMessage();
+            return NextMessage(pump);
         }
 
-        public string NextMessage()
+        /// <summary>
+        /// Waits for the next message box. Pump runs this thread's message loop meanwhile, which an
+        /// awaiting handler needs; without it a scanner thread's box is waited for without drawing
+        /// here at the same time (Mono's drawing library is not safe across threads).
+        /// </summary>
+        public string NextMessage(bool pump = false)
         {
-            WaitFor(() => { lock (_messages) return _messages.Count > 0; });
+            WaitFor(() => { lock (_messages) return _messages.Count > 0; }, pump);
             lock (_messages)
             {
                 string message = _messages[0];
@@ -109,14 +120,14 @@ namespace MantraSampleWinFormsApp.Tests
             }
         }
 
-        /// <summary>Runs the window's message loop until the condition holds.</summary>
-        public static void WaitFor(Func<bool> condition)
+        /// <summary>Waits until the condition holds, running the window's message loop if pump.</summary>
+        public static void WaitFor(Func<bool> condition, bool pump = true)
         {
             Stopwatch clock = Stopwatch.StartNew();
             while (!condition())
             {
                 Assert.True(clock.Elapsed < TimeSpan.FromSeconds(10), "timed out");
-                Application.DoEvents();
+                if (pump) Application.DoEvents();
                 Thread.Sleep(10);
             }
         }
@@ -124,8 +135,8 @@ namespace MantraSampleWinFormsApp.Tests
         public void Dispose()
         {
             Form.Close();
+            WaitFor(() => OpenMessageBoxes().Count == 0, pump: false);
             _okPresser.Dispose();
-            File.Delete(Image);
         }
     }
 }

@@ -45,9 +45,13 @@ namespace MANTRA
 
         private void ImageChanged(object sender, FileSystemEventArgs e)
         {
-            bool connected = IsConnected();
-            if (connected == _wasConnected) return;
-            _wasConnected = connected;
+            bool connected;
+            lock (_watcher)
+            {
+                connected = IsConnected();
+                if (connected == _wasConnected) return;
+                _wasConnected = connected;
+            }
             if (connected) OnMFS100Attached?.Invoke();
             else OnMFS100Detached?.Invoke();
         }
@@ -198,7 +202,9 @@ namespace MANTRA
         public void Dispose()
         {
             _initialized = false;
-            if (_watcher != null) _watcher.Dispose();
+            if (_watcher == null) return;
+            _watcher.EnableRaisingEvents = false;
+            _watcher.Dispose();
         }
     }
 }
