@@ -1,7 +1,8 @@
 // Stand-in for the scanner SDK's device class: the USB scanner cannot be had here.
 // The finger on the sensor is the image file (PNG or BMP) named by the environment variable
 // MFS100_IMAGE; the scanner counts as plugged in while that file exists. The stand-in has no
-// template extractor and no WSQ coder (see FingerData).
+// template extractor and no WSQ coder (see FingerData). An image that stores no resolution
+// counts as 96 ppi.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -175,6 +176,7 @@ namespace MANTRA
                 double deviation = Math.Sqrt(Math.Max(0, sumOfSquares / raw.Length - mean * mean));
                 int quality = (int)Math.Round(Math.Min(100, deviation * 100 / 127.5));
                 int resolution = (int)Math.Round(image.HorizontalResolution);
+                if (resolution == 0) resolution = 96;
                 double inWidth = Math.Round((double)width / resolution, 2);
                 double inHeight = Math.Round((double)height / resolution, 2);
                 return new FingerData
