@@ -115,8 +115,8 @@ namespace MantraSampleWinFormsApp
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            // This turns off the WinForms cross-thread check. That lets the SDK callbacks and the
-            // worker threads below write to controls directly without Invoke.
+            // This turns off the WinForms cross-thread check. The worker threads below still read
+            // the quality and check box fields directly; their writes to controls go through Invoke.
             Control.CheckForIllegalCrossThreadCalls = false;
 
             lblSerial.Text = "";
@@ -149,8 +149,8 @@ namespace MantraSampleWinFormsApp
         }
 
         /// <summary>
-        /// Each preview frame starts a new thread that paints the image and quality. It relies on
-        /// the cross-thread check being off.
+        /// Each preview frame starts a new thread that has the UI thread paint the image and
+        /// quality.
         /// </summary>
         private void MFS100_OnPreview(FingerData fingerprintData)
         {
@@ -159,10 +159,13 @@ namespace MantraSampleWinFormsApp
                 try
                 {
                     if (fingerprintData == null) return;
-                    pictureBoxPreview.Image = fingerprintData.FingerImage;
-                    pictureBoxPreview.Refresh();
-                    lblStatus.Text = "Quality: " + fingerprintData.Quality;
-                    lblStatus.Refresh();
+                    Invoke((MethodInvoker)delegate
+                    {
+                        pictureBoxPreview.Image = fingerprintData.FingerImage;
+                        pictureBoxPreview.Refresh();
+                        lblStatus.Text = "Quality: " + fingerprintData.Quality;
+                        lblStatus.Refresh();
+                    });
                 }
                 catch (Exception ex)
                 {
@@ -175,9 +178,15 @@ namespace MantraSampleWinFormsApp
         /// <summary>
         /// The is* flag set by the capture button decides which finger slot gets this image. Each
         /// flag is cleared once used, so a repeated callback does not write to that slot again.
+        /// The SDK calls it on its own thread, so it runs itself again on the UI thread.
         /// </summary>
         private void MFS100_OnCaptureCompleted(bool status, int errorCode, string errorMessage, FingerData fingerprintData)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new MFS100.OnCaptureCompletedHandler(MFS100_OnCaptureCompleted), status, errorCode, errorMessage, fingerprintData);
+                return;
+            }
             try
             {
                 if (status)
@@ -249,8 +258,8 @@ namespace MantraSampleWinFormsApp
         }
 
         /// <summary>
-        /// This clears the form fields and displayed images but not bitmap1..bitmap5. A later
-        /// Register can still send prints from an earlier capture.
+        /// This clears the form fields, the displayed images and bitmap1..bitmap5, so a later
+        /// Register sends only prints captured since.
         /// </summary>
         private void ResetControl()
         {
@@ -267,6 +276,7 @@ namespace MantraSampleWinFormsApp
             pictureBoxMiddle.Image = null;
             pictureBoxRing.Image = null;
             pictureBoxSmall.Image = null;
+            bitmap1 = bitmap2 = bitmap3 = bitmap4 = bitmap5 = null;
         }
 
         private void buttonReset_Click(object sender, EventArgs e)
@@ -276,53 +286,60 @@ namespace MantraSampleWinFormsApp
 
         /// <summary>
         /// Every combo selection and all five bitmaps must be present. A null SelectedItem or an
-        /// uncaptured finger throws NullReferenceException here, and this async void handler has no
-        /// catch.
+        /// uncaptured finger throws NullReferenceException here; the catch shows its message, as
+        /// it does for a failed registration.
         /// </summary>
         private async void buttonRegisterStudent_Click_1(object sender, EventArgs e)
         {
-            userDto.username = this.textBoxUsername.Text;
+            try
+            {
+                userDto.username = this.textBoxUsername.Text;
 
-            centerDto.centerCode = this.comboBoxCenter.SelectedItem.ToString();
+                centerDto.centerCode = this.comboBoxCenter.SelectedItem.ToString();
 
-            batchDto.batchCode = this.comboBoxBatch.SelectedItem.ToString();
+                batchDto.batchCode = this.comboBoxBatch.SelectedItem.ToString();
 
-            studentDto.name = textBoxName.Text;
-            studentDto.aadharNumber = textBoxAdhaar.Text;
+                studentDto.name = textBoxName.Text;
+                studentDto.aadharNumber = textBoxAdhaar.Text;
 
-            centerDto.userDto = userDto;
-            batchDto.centerDto = centerDto;
-            studentDto.batchDto = batchDto;
+                centerDto.userDto = userDto;
+                batchDto.centerDto = centerDto;
+                studentDto.batchDto = batchDto;
 
-            // MakeTransparent with no argument keys on the bitmap's lower-left pixel colour and
-            // makes every pixel of that colour transparent before encoding.
-            bitmap1.MakeTransparent();
-            bitmap2.MakeTransparent();
-            bitmap3.MakeTransparent();
-            bitmap4.MakeTransparent();
-            bitmap5.MakeTransparent();
+                // MakeTransparent with no argument keys on the bitmap's lower-left pixel colour and
+                // makes every pixel of that colour transparent before encoding.
+                bitmap1.MakeTransparent();
+                bitmap2.MakeTransparent();
+                bitmap3.MakeTransparent();
+                bitmap4.MakeTransparent();
+                bitmap5.MakeTransparent();
 
-            bitmap1.Save(_dataPath + "//clean_thumb.png", ImageFormat.Png);
-            bitmap2.Save(_dataPath + "//clean_index.png", ImageFormat.Png);
-            bitmap3.Save(_dataPath + "//clean_middle.png", ImageFormat.Png);
-            bitmap4.Save(_dataPath + "//clean_ring.png", ImageFormat.Png);
-            bitmap5.Save(_dataPath + "//clean_small.png", ImageFormat.Png);
+                bitmap1.Save(_dataPath + "//clean_thumb.png", ImageFormat.Png);
+                bitmap2.Save(_dataPath + "//clean_index.png", ImageFormat.Png);
+                bitmap3.Save(_dataPath + "//clean_middle.png", ImageFormat.Png);
+                bitmap4.Save(_dataPath + "//clean_ring.png", ImageFormat.Png);
+                bitmap5.Save(_dataPath + "//clean_small.png", ImageFormat.Png);
 
 
-            // The fingerprint1..5 order follows thumb, index, middle, ring, small.
-            biometricsDto.fingerprint1 = CompressToPng(bitmap1);
-            biometricsDto.fingerprint2 = CompressToPng(bitmap2);
-            biometricsDto.fingerprint3 = CompressToPng(bitmap3);
-            biometricsDto.fingerprint4 = CompressToPng(bitmap4);
-            biometricsDto.fingerprint5 = CompressToPng(bitmap5);
+                // The fingerprint1..5 order follows thumb, index, middle, ring, small.
+                biometricsDto.fingerprint1 = CompressToPng(bitmap1);
+                biometricsDto.fingerprint2 = CompressToPng(bitmap2);
+                biometricsDto.fingerprint3 = CompressToPng(bitmap3);
+                biometricsDto.fingerprint4 = CompressToPng(bitmap4);
+                biometricsDto.fingerprint5 = CompressToPng(bitmap5);
 
-            studentDto.biometricsDto = biometricsDto;
+                studentDto.biometricsDto = biometricsDto;
 
-            // The form resets only after the server returns; if the call throws, the form keeps
-            // its entries.
-            StudentDto student = await studentService.RegisterStudentAsync(studentDto);
-            MessageBox.Show($"Registered Student:\nStudent Id: {student.studentid}\nName: {student.name}\nAdhaar: {student.aadharNumber}");
-            ResetControl();
+                // The form resets only after the server returns; if the call throws, the form keeps
+                // its entries.
+                StudentDto student = await studentService.RegisterStudentAsync(studentDto);
+                MessageBox.Show($"Registered Student:\nStudent Id: {student.studentid}\nName: {student.name}\nAdhaar: {student.aadharNumber}");
+                ResetControl();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void buttonVersion_Click(object sender, EventArgs e)
@@ -629,7 +646,7 @@ namespace MantraSampleWinFormsApp
                     FingerData CapturedFingerData = null;
                     _isoTemplate = null;
                     _ansiTemplate = null;
-                    ResetControl();
+                    Invoke((MethodInvoker)ResetControl);
                     if (!SetQuality) return;
                     // This call blocks until a finger is captured or the timeout ends, and fills
                     // CapturedFingerData through ref.
@@ -654,15 +671,13 @@ namespace MantraSampleWinFormsApp
                         CapturedFingerData.ANSITemplate.CopyTo(_ansiTemplate, 0);
 
                         string data = "Quality: " + CapturedFingerData.Quality + "     Nfiq: " + CapturedFingerData.Nfiq + "     Bpp: " + CapturedFingerData.Bpp + "     GrayScale:" + CapturedFingerData.GrayScale + "\nW(in):" + CapturedFingerData.InWidth + "     H(in):" + CapturedFingerData.InHeight + "     area(in):" + CapturedFingerData.InArea + "     Dpi/Ppi:" + CapturedFingerData.Resolution + "     Compress Ratio:" + CapturedFingerData.WSQCompressRatio + "     WSQ Info:" + CapturedFingerData.WSQInfo;
-                        lblStatus.Text = data;
+                        Invoke((MethodInvoker)delegate { lblStatus.Text = data; });
                     }
                 }
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex);
-                    // A rethrow on a background thread is unhandled, which by default ends the
-                    // process.
-                    throw;
+                    MessageBox.Show(ex.Message);
                 }
             });
             thread.Start();

@@ -55,7 +55,7 @@ namespace MantraSampleWinFormsApp.Tests
                 Assert.StartsWith("Init failed: ", window.ClickForMessage("buttonInitScan_Click"));
                 Assert.StartsWith("Uninit failed: ", window.ClickForMessage("buttonUninitScan_Click"));
                 Assert.StartsWith("Start Capture failed: ", window.ClickForMessage("buttonCaptureThumb_Click"));
-                Assert.StartsWith("Auto Capture failed: ", window.ClickForMessage("btnAutoCapture_Click"));
+                Assert.StartsWith("Auto Capture failed: ", window.ClickForMessage("btnAutoCapture_Click", pump: true));
             }
         }
 
@@ -72,7 +72,7 @@ namespace MantraSampleWinFormsApp.Tests
                 window.ClickForMessage("buttonInitScan_Click");
                 File.Delete(window.DataFile(file));
                 window.Get<CheckBox>("chkShowPreview").Checked = false;
-                Assert.Equal("Capture Success. Finger Data saved at Application Path", window.ClickForMessage(button));
+                Assert.Equal("Capture Success. Finger Data saved at Application Path", window.ClickForMessage(button, pump: true));
                 foreach (string other in new[] { "pictureBoxThumb", "pictureBoxIndex", "pictureBoxMiddle", "pictureBoxRing", "pictureBoxSmall" })
                     Assert.Equal(other == box, window.Get<PictureBox>(other).Image != null);
                 using (Image saved = Image.FromFile(window.DataFile(file)))
@@ -96,7 +96,7 @@ namespace MantraSampleWinFormsApp.Tests
                 File.WriteAllText(window.Image, "not an image");
                 window.Click("buttonCaptureIndex_Click");
                 Label status = window.Get<Label>("lblStatus");
-                Window.WaitFor(() => status.Text.StartsWith("Capture Failed: "), pump: false);
+                Window.WaitFor(() => status.Text.StartsWith("Capture Failed: "));
                 Assert.Matches(@"^Capture Failed: -?\d+ \(.+\)$", status.Text);
                 Assert.Null(window.Get<PictureBox>("pictureBoxIndex").Image);
             }
@@ -109,10 +109,11 @@ namespace MantraSampleWinFormsApp.Tests
             {
                 window.ClickForMessage("buttonInitScan_Click");
                 window.Get<CheckBox>("chkShowPreview").Checked = true;
-                window.ClickForMessage("buttonCaptureRing_Click");
+                window.ClickForMessage("buttonCaptureRing_Click", pump: true);
                 PictureBox preview = window.Get<PictureBox>("pictureBoxPreview");
-                Window.WaitFor(() => preview.Image != null, pump: false);
+                Window.WaitFor(() => preview.Image != null);
                 Assert.Equal(new Size(40, 50), preview.Image.Size);
+                Assert.False(window.StatusWrittenOffItsThread);
             }
         }
 
@@ -127,9 +128,22 @@ namespace MantraSampleWinFormsApp.Tests
                 window.Get<CheckBox>("chkShowPreview").Checked = false;
                 window.Click("btnAutoCapture_Click");
                 Label status = window.Get<Label>("lblStatus");
-                Window.WaitFor(() => status.Text.StartsWith("Quality: "), pump: false);
+                Window.WaitFor(() => status.Text.StartsWith("Quality: "));
                 foreach (string file in files) Assert.NotEmpty(File.ReadAllBytes(window.DataFile(file)));
                 Assert.Equal(40 * 50, File.ReadAllBytes(window.DataFile("RawData.raw")).Length);
+                Assert.False(window.StatusWrittenOffItsThread);
+
+                File.Delete(window.DataFile("RawData.raw"));
+                Directory.CreateDirectory(window.DataFile("RawData.raw"));
+                try
+                {
+                    window.Click("btnAutoCapture_Click");
+                    Assert.Contains("RawData.raw", window.NextMessage(pump: true));
+                }
+                finally
+                {
+                    Directory.Delete(window.DataFile("RawData.raw"));
+                }
             }
         }
 
@@ -139,7 +153,7 @@ namespace MantraSampleWinFormsApp.Tests
             using (Window window = new Window())
             {
                 window.ClickForMessage("buttonInitScan_Click");
-                window.ClickForMessage("buttonCaptureMiddle_Click");
+                window.ClickForMessage("buttonCaptureMiddle_Click", pump: true);
                 window.Get<TextBox>("textBoxName").Text = "Asha";
                 window.Get<TextBox>("textBoxAdhaar").Text = "123412341234";
                 window.Get<ComboBox>("comboBoxBatch").SelectedIndex = 0;

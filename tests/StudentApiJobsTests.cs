@@ -96,6 +96,14 @@ namespace MantraSampleWinFormsApp.Tests
                 Answer(request, "POST /api/student/register", "{\"studentid\":7,\"name\":\"Asha Verma\",\"aadharNumber\":\"123412341234\"}")))
             using (Window window = new Window())
             {
+                string missing = "Object reference not set to an instance of an object";
+                Assert.StartsWith(missing, window.ClickForMessage("buttonRegisterStudent_Click_1", pump: true));
+                window.ClickForMessage("buttonInitScan_Click");
+                string[] fingers = { "Thumb", "Index", "Middle", "Ring", "Small" };
+                // An earlier student's prints, which Reset drops.
+                foreach (string finger in fingers) window.ClickForMessage("buttonCapture" + finger + "_Click", pump: true);
+                window.Click("buttonReset_Click");
+
                 window.Get<TextBox>("textBoxUsername").Text = "operator1";
                 window.Get<ComboBox>("comboBoxCenter").SelectedItem = "Center B";
                 ComboBox batches = window.Get<ComboBox>("comboBoxBatch");
@@ -103,12 +111,11 @@ namespace MantraSampleWinFormsApp.Tests
                 batches.SelectedItem = "Batch 5";
                 window.Get<TextBox>("textBoxName").Text = "Asha Verma";
                 window.Get<TextBox>("textBoxAdhaar").Text = "123412341234";
-                window.ClickForMessage("buttonInitScan_Click");
-                string[] fingers = { "Thumb", "Index", "Middle", "Ring", "Small" };
+                Assert.StartsWith(missing, window.ClickForMessage("buttonRegisterStudent_Click_1", pump: true));
                 for (int i = 0; i < 5; i++)
                 {
                     Window.MakeFinger(window.Image, 41 + i);
-                    window.ClickForMessage("buttonCapture" + fingers[i] + "_Click");
+                    window.ClickForMessage("buttonCapture" + fingers[i] + "_Click", pump: true);
                 }
 
                 Assert.Equal("Registered Student:\nStudent Id: 7\nName: Asha Verma\nAdhaar: 123412341234", window.ClickForMessage("buttonRegisterStudent_Click_1", pump: true));

@@ -27,6 +27,8 @@ namespace MantraSampleWinFormsApp.Tests
         private readonly List<string> _messages = new List<string>();
         private readonly HashSet<Form> _answered = new HashSet<Form>();
         private readonly System.Threading.Timer _okPresser;
+        /// <summary>Whether a thread other than the window's own has written the status line.</summary>
+        public bool StatusWrittenOffItsThread;
 
         public Window(bool withFinger = true)
         {
@@ -34,6 +36,7 @@ namespace MantraSampleWinFormsApp.Tests
             Environment.SetEnvironmentVariable("MFS100_IMAGE", Image);
             Form = new MainForm();
             Form.Show();
+            Get<Label>("lblStatus").TextChanged += (sender, e) => StatusWrittenOffItsThread |= ((Control)sender).InvokeRequired;
             // Away from the Username box, whose LostFocus fetches the centers.
             Get<TextBox>("textBoxName").Focus();
             _okPresser = new System.Threading.Timer(_ => PressOk(), null, 50, 50);
@@ -106,8 +109,9 @@ namespace MantraSampleWinFormsApp.Tests
 
         /// <summary>
         /// Waits for the next message box. Pump runs this thread's message loop meanwhile, which an
-        /// awaiting handler needs; without it a scanner thread's box is waited for without drawing
-        /// here at the same time (Mono's drawing library is not safe across threads).
+        /// awaiting handler and the scanner callbacks' Invoke need; without it a box that a scanner
+        /// thread shows itself is waited for without drawing here at the same time (Mono's drawing
+        /// library is not safe across threads).
         /// </summary>
         public string NextMessage(bool pump = false)
         {

@@ -28,7 +28,8 @@ namespace MantraSampleWinFormsApp.Services
             FETCH_BATCHES_URL = BASE_URL + "/batch/all/center/{centerCode}";
             REGISTER_STUDENT_URL = BASE_URL + "/student/register";
 
-            // One shared client serves both fetch calls; RegisterStudentAsync makes its own.
+            // One shared client serves both fetch calls; RegisterStudentAsync makes its own and
+            // disposes it.
             _httpClient = new HttpClient();
         }
 
@@ -82,34 +83,34 @@ namespace MantraSampleWinFormsApp.Services
         public async Task<StudentDto> RegisterStudentAsync(StudentDto studentDto)
         {
             // Configure the HTTP client
-            var apiClient = new HttpClient();
-
-
-            // Serialize the studentDto object to JSON
-            string jsonPayload = JsonConvert.SerializeObject(studentDto);
-
-            // Create a StringContent object with the JSON payload
-            var content = new StringContent(jsonPayload, Encoding.UTF8, "application/json");
-
-            // Set the request host
-            apiClient.BaseAddress = new Uri(BASE_URL);
-
-            // Send the request and get the response
-            var response = await apiClient.PostAsync(REGISTER_STUDENT_URL, content);
-
-            // Check if the response is successful
-            if (response.IsSuccessStatusCode)
+            using (var apiClient = new HttpClient())
             {
-                // The response body must be a StudentDto JSON object; the form reads studentid,
-                // name and aadharNumber from it.
-                string responseBody = await response.Content.ReadAsStringAsync();
-                StudentDto student = JsonConvert.DeserializeObject<StudentDto>(responseBody);
-                return student;
-            }
-            else
-            {
-                // Handle the response error
-                throw new Exception("Student Registration.");
+                // Serialize the studentDto object to JSON
+                string jsonPayload = JsonConvert.SerializeObject(studentDto);
+
+                // Create a StringContent object with the JSON payload
+                var content = new StringContent(jsonPayload, Encoding.UTF8, "application/json");
+
+                // Set the request host
+                apiClient.BaseAddress = new Uri(BASE_URL);
+
+                // Send the request and get the response
+                var response = await apiClient.PostAsync(REGISTER_STUDENT_URL, content);
+
+                // Check if the response is successful
+                if (response.IsSuccessStatusCode)
+                {
+                    // The response body must be a StudentDto JSON object; the form reads studentid,
+                    // name and aadharNumber from it.
+                    string responseBody = await response.Content.ReadAsStringAsync();
+                    StudentDto student = JsonConvert.DeserializeObject<StudentDto>(responseBody);
+                    return student;
+                }
+                else
+                {
+                    // Handle the response error
+                    throw new Exception("Student Registration.");
+                }
             }
         }
     }
