@@ -346,8 +346,8 @@ namespace MantraSampleWinFormsApp
         {
             try
             {
-                string pSerial = _mfs100.GetSDKVersion();
-                MessageBox.Show("SDK Version: " + pSerial);
+                string sdkVersion = _mfs100.GetSDKVersion();
+                MessageBox.Show("SDK Version: " + sdkVersion);
             }
             catch (Exception ex)
             {

@@ -65,10 +65,9 @@ namespace MantraSampleWinFormsApp.Services
                 response.EnsureSuccessStatusCode();
 
                 string jsonContent = await response.Content.ReadAsStringAsync();
-                // The variable holds batches despite its name. An empty JSON body yields null here
-                // as well.
-                List<BatchDto> centers = JsonConvert.DeserializeObject<List<BatchDto>>(jsonContent);
-                return centers;
+                // An empty JSON body yields null here as well.
+                List<BatchDto> batches = JsonConvert.DeserializeObject<List<BatchDto>>(jsonContent);
+                return batches;
             }
             catch (Exception ex)
             {
